@@ -1,3 +1,5 @@
+using System.Configuration;
+
 namespace PRINOREX.DAL
 {
     /// <summary>
@@ -18,8 +20,10 @@ namespace PRINOREX.DAL
         {
             get
             {
-                // Returns the same fixed string on every call; the verbatim literal keeps the line
-                // break and indentation inside the value.
+                // The config file's TransactionDB entry when it is there, else the fixed string; the
+                // verbatim literal keeps the line break and indentation inside the value.
+                if (ConfigurationManager.ConnectionStrings["TransactionDB"] != null)
+                    return ConfigurationManager.ConnectionStrings["TransactionDB"].ConnectionString;
                 return @"User Id=<db_user>;Password=<db_password>;
                         Data Source=(DESCRIPTION=(ADDRESS=(PROTOCOL=TCP)(HOST=192.168.1.204)(PORT=1521))(CONNECT_DATA=(SERVICE_NAME=STANDBY)));";
             }

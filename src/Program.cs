@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.Data.OracleClient;
 using System.Data.SqlTypes;
@@ -38,6 +39,7 @@ namespace PRINOREX.DAL
         {
             string strCon;
             strCon = "User Id=<user>;Password=<password>; Data Source=(DESCRIPTION=(ADDRESS=(PROTOCOL=TCP)(HOST=203.0.113.10)(PORT=1521))(CONNECT_DATA=(SERVICE_NAME=STANDBY)));";
+            strCon = ConfigurationManager.ConnectionStrings["TransactionDB"]?.ConnectionString ?? strCon;
 
             ConString = strCon;
                         

@@ -1,0 +1,73 @@
+-- Schema of the TransactionDB that PRINOREX.DAL's jobs name, in Oracle syntax.
+-- The DELIMITER lines are for the SQL client: each PL/SQL block ends with a line holding "/".
+
+CREATE TABLE tblUser (
+    UserID VARCHAR2(20) PRIMARY KEY,
+    Name   VARCHAR2(100)
+);
+
+CREATE TABLE tblFunctionAccess (
+    UserID VARCHAR2(20),
+    FuncID VARCHAR2(20)
+);
+
+-- One row per branch day: STATUS 'S' started, 'G' GL processed, 'E' ended.
+CREATE TABLE PMX_DAY (
+    BRCOD    NUMBER(5),
+    TRN_DATE DATE,
+    STATUS   VARCHAR2(1)
+);
+
+DELIMITER /
+
+CREATE OR REPLACE PACKAGE PBLPMX AS
+    PROCEDURE P_PMX_DayStart(P_BRCOD NUMBER, p_Date_pre DATE, P_DATE DATE, P_CONTINUE OUT VARCHAR2);
+    PROCEDURE P_PMX_GL_PROCESS(P_BRCOD NUMBER, P_DATE DATE, P_CONTINUE OUT VARCHAR2);
+    PROCEDURE P_PMX_GL_PROCESS_CANCEL(P_BRCOD NUMBER, P_DATE DATE, P_CONTINUE OUT VARCHAR2);
+    PROCEDURE P_PMX_DayEnd(P_BRCOD NUMBER, P_DATE DATE, P_CONTINUE OUT VARCHAR2);
+END;
+/
+
+CREATE OR REPLACE PACKAGE BODY PBLPMX AS
+    -- Moves the branch's day P_DATE from one status to the next: 'Y' when it moved, else 'N'.
+    PROCEDURE P_MOVE(P_BRCOD NUMBER, P_DATE DATE, P_FROM VARCHAR2, P_TO VARCHAR2, P_CONTINUE OUT VARCHAR2) AS
+    BEGIN
+        UPDATE PMX_DAY SET STATUS = P_TO WHERE BRCOD = P_BRCOD AND TRN_DATE = P_DATE AND STATUS = P_FROM;
+        IF SQL%ROWCOUNT > 0 THEN
+            P_CONTINUE := 'Y';
+        ELSE
+            P_CONTINUE := 'N';
+        END IF;
+    END;
+
+    -- Starts P_DATE only when the branch has no day that is not yet ended.
+    PROCEDURE P_PMX_DayStart(P_BRCOD NUMBER, p_Date_pre DATE, P_DATE DATE, P_CONTINUE OUT VARCHAR2) AS
+        v_open NUMBER;
+    BEGIN
+        SELECT COUNT(*) INTO v_open FROM PMX_DAY WHERE BRCOD = P_BRCOD AND STATUS <> 'E';
+        IF v_open = 0 THEN
+            INSERT INTO PMX_DAY (BRCOD, TRN_DATE, STATUS) VALUES (P_BRCOD, P_DATE, 'S');
+            P_CONTINUE := 'Y';
+        ELSE
+            P_CONTINUE := 'N';
+        END IF;
+    END;
+
+    PROCEDURE P_PMX_GL_PROCESS(P_BRCOD NUMBER, P_DATE DATE, P_CONTINUE OUT VARCHAR2) AS
+    BEGIN
+        P_MOVE(P_BRCOD, P_DATE, 'S', 'G', P_CONTINUE);
+    END;
+
+    PROCEDURE P_PMX_GL_PROCESS_CANCEL(P_BRCOD NUMBER, P_DATE DATE, P_CONTINUE OUT VARCHAR2) AS
+    BEGIN
+        P_MOVE(P_BRCOD, P_DATE, 'G', 'S', P_CONTINUE);
+    END;
+
+    PROCEDURE P_PMX_DayEnd(P_BRCOD NUMBER, P_DATE DATE, P_CONTINUE OUT VARCHAR2) AS
+    BEGIN
+        P_MOVE(P_BRCOD, P_DATE, 'G', 'E', P_CONTINUE);
+    END;
+END;
+/
+
+DELIMITER ;
