@@ -579,7 +579,9 @@ namespace PRINOREX.DAL
         {
             OracleCommand myCommand = new OracleCommand();
             myCommand.Connection = TrnCon;
-            TrnCon.Open();
+            //An open connection stays open for the caller; a closed one is opened here and closed again
+            bool lcOpened = TrnCon.State == ConnectionState.Closed;
+            if (lcOpened) TrnCon.Open();
 
             try
             {
@@ -591,6 +593,10 @@ namespace PRINOREX.DAL
             catch (OracleException ex)
             {
                 return ex.Message;
+            }
+            finally
+            {
+                if (lcOpened) TrnCon.Close();
             }
         }
 
@@ -642,6 +648,7 @@ namespace PRINOREX.DAL
             int i = 1;
             while (oPar.Read())
             {
+                theCommand.Parameters.Add(new OracleParameter(oPar.GetValue(1).ToString(), ParseData(oPar.GetValue(2).ToString(), theSpArray[i])));
                 i++;
             }
 
@@ -713,7 +720,8 @@ namespace PRINOREX.DAL
                 theConnection.Open();
 
                 theCommand.Connection = theConnection;
-                return theCommand.ExecuteReader();
+                //Closing the reader closes the connection, which callers such as CboPopulator do not hold
+                return theCommand.ExecuteReader(CommandBehavior.CloseConnection);
             }
             catch (Exception Ex)
             {
@@ -995,6 +1003,7 @@ namespace PRINOREX.DAL
 
             while (oPar.Read())
             {
+                OracleCommand1.Parameters.Add(new OracleParameter(oPar.GetValue(1).ToString(), ParseData(oPar.GetValue(2).ToString(), pcUpdStr[i])));
                 i++;
             }
 
@@ -1009,10 +1018,12 @@ namespace PRINOREX.DAL
             }
             catch (OracleException Ex)
             {
+                OracleConnection1.Close();
                 return Ex.Message;
             }
             catch (Exception Ex)
             {
+                OracleConnection1.Close();
                 return Ex.Message;
             }
         }
@@ -1087,7 +1098,7 @@ namespace PRINOREX.DAL
             {
                 cboName.Items.Add(olDtreader.GetValue(0).ToString());
             }
-            if (cboName.Items.Count > 0) olDtreader.Close();
+            olDtreader.Close();
         }
 
         public static void TextPopulator(TextBox cboName, string SqlQuery)
@@ -1145,9 +1156,10 @@ namespace PRINOREX.DAL
             olDataReader1 = Program.GetData(Program.GetConnection(), "Select * from tblFunctionAccess where UserID='" + Program.GetFieldValue("UserID", "tblUser", "Name='" + (strUserID ?? "").Replace("'", "''") + "'") + "' and FuncID='" + (FrmID ?? "").Replace("'", "''") + "'", 1);
             if (olDataReader1.Read() == true)
             {
+                olDataReader1.Close();
                 return true;
             }
-            else { return false; }
+            else { olDataReader1.Close(); return false; }
         }
         //---------------------- End :  ACCESSPERMISSION -----------------
 
@@ -1158,9 +1170,10 @@ namespace PRINOREX.DAL
             olDataReader1 = Program.GetData(Program.GetConnection(), "Select * from tblFunctionAccess where UserID='" + Program.GetFieldValue("UserID", "tblUser", "Name='" + (strUserID ?? "").Replace("'", "''") + "'") + "' and FuncID='" + (FrmID ?? "").Replace("'", "''") + "'", 1);
             if (olDataReader1.Read() == true)
             {
+                olDataReader1.Close();
                 return true;
             }
-            else { return false; }
+            else { olDataReader1.Close(); return false; }
         }
         //---------------------- End :  ACCESSPERMISSION2 -----------------
 

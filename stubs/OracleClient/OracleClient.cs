@@ -77,6 +77,8 @@ namespace System.Data.OracleClient
             return Regex.Match(ConnectionString ?? "", pattern, RegexOptions.IgnoreCase).Groups[1].Value.Trim();
         }
 
+        public ConnectionState State => _inner.State;
+
         public void Open()
         {
             OracleException.Wrap(() => { Inner.Open(); return 0; });
@@ -120,6 +122,12 @@ namespace System.Data.OracleClient
             ParameterName = name;
         }
 
+        public OracleParameter(string name, object value)
+        {
+            ParameterName = name;
+            Value = value;
+        }
+
         public string ParameterName { get; }
 
         public object Value { get; set; }
@@ -150,9 +158,9 @@ namespace System.Data.OracleClient
             });
         }
 
-        public OracleDataReader ExecuteReader()
+        public OracleDataReader ExecuteReader(CommandBehavior behavior = CommandBehavior.Default)
         {
-            return OracleException.Wrap(() => new OracleDataReader(ToMariaDb().ExecuteReader()));
+            return OracleException.Wrap(() => new OracleDataReader(ToMariaDb().ExecuteReader(behavior)));
         }
 
         // A stored procedure becomes CALL name(@P1, @P2, …) with the parameters in their order; an input

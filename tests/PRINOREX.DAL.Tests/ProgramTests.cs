@@ -45,11 +45,17 @@ namespace PRINOREX.DAL.Tests
             Assert.True(Program.ChkFieldValue("A2", "Code", "tblLookup"));
             Assert.False(Program.ChkFieldValue("A3", "Code", "tblLookup"));
 
+            // A closed connection is opened for the statement and closed again; an open one is left open.
             OracleConnection connection = new OracleConnection(Program.ConString);
             Assert.Equal("", Program.InsUpdDelByStr(connection, "INSERT INTO tblLookup VALUES ('C1', 'd')"));
-            Assert.Contains("tblMissing' doesn't exist", Program.InsUpdDelByStr(new OracleConnection(Program.ConString), "DELETE FROM tblMissing"));
+            Assert.Equal(ConnectionState.Closed, connection.State);
+            connection.Open();
+            Assert.Equal("", Program.InsUpdDelByStr(connection, "INSERT INTO tblLookup VALUES ('C2', 'e')"));
+            Assert.Contains("tblMissing' doesn't exist", Program.InsUpdDelByStr(connection, "DELETE FROM tblMissing"));
+            Assert.Equal(ConnectionState.Open, connection.State);
             connection.Close();
             Assert.Equal("d", Program.GetFieldValue("Label", "tblLookup", "Code='C1'"));
+            Assert.Equal("e", Program.GetFieldValue("Label", "tblLookup", "Code='C2'"));
         }
 
         [Fact]
@@ -131,9 +137,17 @@ namespace PRINOREX.DAL.Tests
             Assert.StartsWith("+Error Found on Data Retrival.\n Check Systax or Table Name\n", Program.GetFieldValue("Label", "SELECT * FROM tblMissing", 1));
         }
 
+        // The server sessions of the tests' user: a connection that a job leaves open is not handed back
+        // to the pool, so the next job needs one more session.
+        private static int Sessions()
+        {
+            return Convert.ToInt32(Program.GetFieldValue("N", "SELECT COUNT(*) N FROM information_schema.PROCESSLIST WHERE USER = 'standby'", 1));
+        }
+
         [Fact]
         public void WebControls_AreFilledFromTheQuery()
         {
+            int sessions = Sessions();
             DropDownList list = new DropDownList();
             list.Items.Add("old");
             Program.CboPopulator(list, "SELECT Label FROM tblLookup ORDER BY Code");
@@ -147,6 +161,10 @@ namespace PRINOREX.DAL.Tests
             TextBox text = new TextBox();
             Program.TextPopulator(text, "SELECT Label FROM tblLookup WHERE Code = 'K2'");
             Assert.Equal("Smith", text.Text);
+
+            Program.FolowUpCompanyPOpulate(list, "SELECT Code FROM tblLookup WHERE 1 = 0");
+            Assert.Empty(list.Items);
+            Assert.Equal(sessions, Sessions());
         }
 
         [Fact]
@@ -164,6 +182,7 @@ namespace PRINOREX.DAL.Tests
                 "DELETE FROM tblFunctionAccess WHERE UserID LIKE 'P%'", "INSERT INTO tblUser VALUES ('P1', 'O''Hara')",
                 "INSERT INTO tblUser VALUES ('P2', 'Guest')", "INSERT INTO tblFunctionAccess VALUES ('P1', 'F01')"));
 
+            int sessions = Sessions();
             foreach (Func<string, string, bool> accessPermission in new Func<string, string, bool>[] { Program.AccessPermission, Program.AccessPermission2 })
             {
                 Assert.True(accessPermission("O'Hara", "F01"));
@@ -171,6 +190,7 @@ namespace PRINOREX.DAL.Tests
                 Assert.False(accessPermission("Guest", "F01"));
                 Assert.False(accessPermission(null, "F01"));
             }
+            Assert.Equal(sessions, Sessions());
         }
 
         [Fact]
