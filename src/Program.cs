@@ -58,7 +58,7 @@ namespace PRINOREX.DAL
                 myHREadConnection.Open();
                 return myHREadConnection;
             }
-            catch (OracleException ex)
+            catch (OracleException)
             {
                 return null;
             }
@@ -101,7 +101,6 @@ namespace PRINOREX.DAL
         {
             using (OracleConnection myOraCon = new OracleConnection(ConStr))
             {
-                string lcConti = "";
                 OracleParameter pBrCode = new OracleParameter("P_BRCOD", OracleType.Number);
                 pBrCode.Value = BrCod;
                 pBrCode.Direction = ParameterDirection.Input;
@@ -135,8 +134,7 @@ namespace PRINOREX.DAL
 
                     myCommand.ExecuteNonQuery();
                     myOraCon.Close();
-                    lcConti = Convert.ToString(pControlM.Value);
-                    return lcConti;
+                    return Convert.ToString(pControlM.Value);
                 }
                 catch (OracleException ex)
                 {
@@ -148,7 +146,6 @@ namespace PRINOREX.DAL
         {
             using (OracleConnection myOraCon = new OracleConnection(ConStr))
             {
-                string lcConti = "";
                 OracleParameter pBrCode = new OracleParameter("P_BRCOD", OracleType.Number);
                 pBrCode.Value = BrCod;
                 pBrCode.Direction = ParameterDirection.Input;
@@ -177,8 +174,7 @@ namespace PRINOREX.DAL
 
                     myCommand.ExecuteNonQuery();
                     myOraCon.Close();
-                    lcConti = Convert.ToString(pControlM.Value);
-                    return lcConti;
+                    return Convert.ToString(pControlM.Value);
                 }
                 catch (OracleException ex)
                 {
@@ -191,7 +187,6 @@ namespace PRINOREX.DAL
         {
             using (OracleConnection myOraCon = new OracleConnection(ConStr))
             {
-                string lcConti = "";
                 OracleParameter pBrCode = new OracleParameter("P_BRCOD", OracleType.Number);
                 pBrCode.Value = BrCod;
                 pBrCode.Direction = ParameterDirection.Input;
@@ -220,8 +215,7 @@ namespace PRINOREX.DAL
 
                     myCommand.ExecuteNonQuery();
                     myOraCon.Close();
-                    lcConti = Convert.ToString(pControlM.Value);
-                    return lcConti;
+                    return Convert.ToString(pControlM.Value);
                 }
                 catch (OracleException ex)
                 {
@@ -233,7 +227,6 @@ namespace PRINOREX.DAL
         {
             using (OracleConnection myOraCon = new OracleConnection(ConStr))
             {
-                string lcConti = "";
                 OracleParameter pBrCode = new OracleParameter("P_BRCOD", OracleType.Number);
                 pBrCode.Value = BrCod;
                 pBrCode.Direction = ParameterDirection.Input;
@@ -262,8 +255,7 @@ namespace PRINOREX.DAL
 
                     myCommand.ExecuteNonQuery();
                     myOraCon.Close();
-                    lcConti = Convert.ToString(pControlM.Value);
-                    return lcConti;
+                    return Convert.ToString(pControlM.Value);
                 }
                 catch (OracleException ex)
                 {
@@ -276,7 +268,6 @@ namespace PRINOREX.DAL
             using (OracleConnection myOraCon = new OracleConnection(ConStr))
             {
                 OracleCommand myCommand = new OracleCommand();
-                int StrCnt = 0;
                 myCommand.Connection = myOraCon;
                 myOraCon.Open();
                 OracleTransaction myTransaction = myOraCon.BeginTransaction();
@@ -284,8 +275,7 @@ namespace PRINOREX.DAL
 
                 try
                 {
-                    StrCnt = strLen;
-                    for (int i = 0; i < StrCnt; i++)
+                    for (int i = 0; i < strLen; i++)
                     {
                         myCommand.CommandText = str[i].ToString();
                         //if you use transaction.commit () then it have to go after exec.non.query
@@ -827,7 +817,6 @@ namespace PRINOREX.DAL
         //</summary>
         public static bool GetFieldValueM(string pcTblname, string pcWhereCondition)
         {
-            bool lcRet;
             using (OracleConnection myRead = new OracleConnection(ConStr))
             {
                 try
@@ -850,14 +839,12 @@ namespace PRINOREX.DAL
                         return false;
                     }
                 }
-                catch (OracleException ex)
+                catch (OracleException)
                 {
-                    lcRet = false;
                     return false;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    lcRet = false;
                     return false;
                 }
             }
@@ -1057,10 +1044,8 @@ namespace PRINOREX.DAL
                                     " where s.id=object_id('" + pcSp_Name + "')";
 
             OracleConnection1.Open();
-            OracleDataReader po_sp_param_reader;
             OracleDataAdapter dadpThisUser = new OracleDataAdapter(QueryString, OracleConnection1);
-            po_sp_param_reader = dadpThisUser.SelectCommand.ExecuteReader();
-            return po_sp_param_reader;
+            return dadpThisUser.SelectCommand.ExecuteReader();
         }
         private static Object ParseData(string plcData, Object poDataVal)
         {
