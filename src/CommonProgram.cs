@@ -21,7 +21,7 @@ namespace PRINOREX.DAL
         {
 
             // An empty pcuid leaves the field empty, so a later call can still set it.
-            if (lcUserId.ToString().Equals(""))
+            if (lcUserId.Equals(""))
                 lcUserId = pcuid;
         }
         public clsUserInfo(DateTime cTran)
@@ -35,7 +35,7 @@ namespace PRINOREX.DAL
         public clsUserInfo(string pcutype, string pcStr)
         {
             pcStr = "";
-            if (lcUserType.ToString().Equals(""))
+            if (lcUserType.Equals(""))
                 lcUserType = pcutype;
         }
 

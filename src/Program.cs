@@ -868,7 +868,7 @@ namespace PRINOREX.DAL
                         {
                             for (int lcTmp = 0; lcTmp < oReader.FieldCount; lcTmp++)
                             {
-                                if (oReader.GetName(lcTmp).ToString().ToUpper() == FieldName.ToUpper())
+                                if (oReader.GetName(lcTmp).ToUpper() == FieldName.ToUpper())
                                 {
                                     lcRet = oReader[lcTmp].ToString();
                                 }
@@ -909,7 +909,7 @@ namespace PRINOREX.DAL
                         {
                             for (int lcTmp = 0; lcTmp < oReader.FieldCount; lcTmp++)
                             {
-                                if (oReader.GetName(lcTmp).ToString().ToUpper() == FieldName.ToUpper())
+                                if (oReader.GetName(lcTmp).ToUpper() == FieldName.ToUpper())
                                 {
                                     lcRet = oReader[lcTmp].ToString();
                                 }
@@ -951,7 +951,7 @@ namespace PRINOREX.DAL
                         {
                             for (int lcTmp = 0; lcTmp < oReader.FieldCount; lcTmp++)
                             {
-                                if (oReader.GetName(lcTmp).ToString().ToUpper() == FieldName.ToUpper())
+                                if (oReader.GetName(lcTmp).ToUpper() == FieldName.ToUpper())
                                 {
                                     lcRet = oReader[lcTmp].ToString();
                                 }
