@@ -48,15 +48,15 @@ namespace PRINOREX.DAL
               
         public static OracleConnection GetConnection()
         {
-            OracleConnection myHREadConnection;
+            OracleConnection myReadConnection;
             
 
-            myHREadConnection = new OracleConnection();
+            myReadConnection = new OracleConnection();
             try
             {
-                myHREadConnection.ConnectionString = GetConnString();
-                myHREadConnection.Open();
-                return myHREadConnection;
+                myReadConnection.ConnectionString = GetConnString();
+                myReadConnection.Open();
+                return myReadConnection;
             }
             catch (OracleException)
             {
@@ -64,7 +64,7 @@ namespace PRINOREX.DAL
             }
             finally
             {
-                myHREadConnection.Close();
+                myReadConnection.Close();
             }
         }
                
@@ -1044,8 +1044,8 @@ namespace PRINOREX.DAL
                                     " where s.id=object_id('" + pcSp_Name + "')";
 
             OracleConnection1.Open();
-            OracleDataAdapter dadpThisUser = new OracleDataAdapter(QueryString, OracleConnection1);
-            return dadpThisUser.SelectCommand.ExecuteReader();
+            OracleDataAdapter dadpSpParam = new OracleDataAdapter(QueryString, OracleConnection1);
+            return dadpSpParam.SelectCommand.ExecuteReader();
         }
         private static Object ParseData(string plcData, Object poDataVal)
         {
